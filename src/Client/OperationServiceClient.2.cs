@@ -1,0 +1,172 @@
+using Newtonsoft.Json;
+using Refit;
+using Evvitor.Base.Caching;
+using Evvitor.Service.Operations.Models;
+using Evvitor.Service.Operations.Models.DataTransfer;
+using Evvitor.Service.Operations.Models.DataTransfer.Migrations;
+using Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition;
+using Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning;
+using Evvitor.Service.Operations.Models.DataTransfer.Provisionings;
+
+namespace Evvitor.Service.Operations.Client;
+
+internal partial class OperationServiceClient : IOperationServiceClient
+{
+    /// <summary>
+    /// The useCaching flag is never passed to the remote call. Only its [UseCaching] attribute
+    /// marks it, and every caching overload in this class follows that pattern.
+    /// </summary>
+    public async Task<ResultDto<PackageDefinitionResultDto>> GetPackageDefinitionByIdAsync(int provisioningPackageId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetPackageDefinitionByIdAsync(provisioningPackageId, cancellationToken));
+
+    public async Task<ResultDto<IReadOnlyCollection<PackageDefinitionResultDto>>> GetPackageDefinitionsAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetPackageDefinitionsAsync(cancellationToken));
+    
+    /// <summary>
+    /// This is the only parameterless read without a useCaching flag, so callers cannot ask for a
+    /// cached list here.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<PackageProvisioningResultDto>>> GetPackageProvisioningsAsync(CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetPackageProvisioningsAsync(cancellationToken));
+    
+    public async Task<ResultDto<ProductDto>> GetProductAsync(string productId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductAsync(productId, cancellationToken));
+
+    public async Task<ResultDto<ProductEnvironmentDto>> GetProductEnvironmentAsync(string productEnvironmentId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductEnvironmentAsync(productEnvironmentId, cancellationToken));
+
+    /// <summary>
+    /// A null productId is forwarded unchanged, and the service decides whether that means no
+    /// filter.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<ProductEnvironmentDto>>> GetProductEnvironmentsAsync(string? productId = null, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductEnvironmentsAsync(productId, cancellationToken));
+
+    public async Task<ResultDto<ProductInstanceDto>> GetProductInstanceAsync(string productInstanceId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductInstanceAsync(productInstanceId, cancellationToken));
+
+    /// <summary>
+    /// Both client filters are optional and forwarded as given, null included.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<ProductInstanceDto>>> GetProductInstanceClientsAsync(string productInstanceId, string? clientProductEnvironmentId = null,
+        string? clientProductId = null, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductInstanceClientsAsync(productInstanceId, clientProductEnvironmentId, clientProductId, cancellationToken));
+
+    /// <summary>
+    /// All three filters default to null and are passed through in the same order as the API method
+    /// declares them.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<ProductInstanceDto>>> GetProductInstancesAsync(string? companyId = null,
+        string? productEnvironmentId = null, string? productId = null, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
+        => await ExecuteWithRetries(async () => await _operationServiceApi.GetProductInstancesAsync(companyId, productEnvironmentId, productId, cancellationToken));
+    
+    public async Task<ResultDto<IReadOnlyCollection<ProductInstanceDto>>> GetProductInstanceServersAsync(string productInstanceId, string? serverProductEnvironmentId = null,
+        string? serverProductId = null, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductInstanceServersAsync(productInstanceId, serverProductEnvironmentId, serverProductId, cancellationToken));
+
+    public async Task<ResultDto<IReadOnlyCollection<ProductDto>>> GetProductsAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProductsAsync(cancellationToken));
+
+    public async Task<ResultDto<string>> GetProvisioningAdaptiveCardAsync(string productEnvironmentId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningAdaptiveCardAsync(productEnvironmentId, cancellationToken));
+
+    public async Task<ResultDto<ProductInstanceProvisioningDto>> GetProvisioningAsync(int provisioningId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningAsync(provisioningId, cancellationToken));
+
+    /// <summary>
+    /// A null state, pageIndex or pageSize is forwarded as is, so paging defaults come from the
+    /// service, not from this client.
+    /// </summary>
+    public async Task<ResultDto<ProductInstanceProvisioningResultPage>> GetProvisioningsAsync(ProvisioningState? state, int? pageIndex = null, int? pageSize = null,
+        [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningsAsync(state, pageIndex, pageSize, cancellationToken));
+
+    public async Task<ResultDto<ProvisioningSettingDto>> GetProvisioningSettingAsync(string productEnvironmentId, string settingName, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningSettingAsync(productEnvironmentId, settingName, cancellationToken));
+
+    public async Task<ResultDto<IReadOnlyCollection<ProvisioningSettingDto>>> GetProvisioningSettingsAsync(string productEnvironmentId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningSettingsAsync(productEnvironmentId, cancellationToken));
+
+    /// <summary>
+    /// The callbackToken goes to the service with the provisioning id, so both must belong to the
+    /// same provisioning.
+    /// </summary>
+    [Obsolete("Don't use! Only for internal purposes (communication between API and Provisionings Functions), signature may change any time!")]
+    public async Task<ResultDto<ProductInstanceProvisioningDto>> GetProvisioningStatusAsync(int provisioningId, string callbackToken, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetProvisioningStatusAsync(provisioningId, callbackToken, cancellationToken));
+
+    public async Task<ResultDto<string>> GetPublicKeyAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetPublicKeyAsync(cancellationToken));
+
+    public async Task<ResultDto<EvvitorUserMigrationDto>> GetEvvitorUserMigrationAsync(int migrationId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetEvvitorUserMigrationAsync(migrationId, cancellationToken));
+
+    /// <summary>
+    /// Nullable state and paging values are handed on unchanged, as in GetProvisioningsAsync.
+    /// </summary>
+    public async Task<ResultDto<EvvitorUserMigrationResultPage>> GetEvvitorUserMigrationsAsync(System.Nullable<MigrationState> state, int? pageIndex = null, int? pageSize = null, 
+        [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetEvvitorUserMigrationsAsync(state, pageIndex, pageSize, cancellationToken));
+
+    public async Task<ResultDto<UserV2Dto>> GetUserAsync(string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetUserAsync(userId, cancellationToken));
+
+    /// <summary>
+    /// Here the [UseCaching] attribute sits on includeDetails, and unlike useCaching elsewhere that
+    /// value is sent to the service.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByFeatureFlagIdAsync(string featureFlagId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default)
+    {
+        return await ExecuteWithRetries(async () => await _operationServiceApi.GetUserFeatureFlagsByFeatureFlagIdAsync(featureFlagId, includeDetails, cancellationToken));
+    }
+
+    /// <summary>
+    /// includeDetails is forwarded to the service, and it carries the [UseCaching] attribute like
+    /// its sibling above.
+    /// </summary>
+    public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByUserIdAsync(string userId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.GetUserFeatureFlagsByUserIdAsync(userId, includeDetails, cancellationToken));
+
+    /// <summary>
+    /// This write goes through ExecuteWithRetries, so on failure the same provisioning id may reach
+    /// the service more than once.
+    /// </summary>
+    [Obsolete("Don't use! Only for internal purposes (communication between API and Provisionings Functions), signature may change any time!")]
+    public async Task<ResultDto<FinishProductInstanceProvisioningResult>> SetProvisioningToFailureAsync(int provisioningId, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.SetProvisioningToFailureAsync(provisioningId, cancellationToken));
+
+    /// <summary>
+    /// Like the failure call, this is retried on failure, so the service may receive the success
+    /// request for one id more than once.
+    /// </summary>
+    [Obsolete("Don't use! Only for internal purposes (communication between API and Provisionings Functions), signature may change any time!")]
+    public async Task<ResultDto<FinishProductInstanceProvisioningResult>> SetProvisioningToSuccessAsync(int provisioningId, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.SetProvisioningToSuccessAsync(provisioningId, cancellationToken));
+
+    /// <summary>
+    /// The same provisioning object is resent on each retry, so a retried start carries an
+    /// identical payload.
+    /// </summary>
+    public async Task<ResultDto<StartProductInstanceProvisioningResult>> StartProvisioningAsync(ProductInstanceProvisioningDto provisioning, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.StartProvisioningAsync(provisioning, cancellationToken));
+
+    /// <summary>
+    /// The migration payload is resent unchanged whenever ExecuteWithRetries repeats the call.
+    /// </summary>
+    public async Task<ResultDto<EvvitorUserMigrationDto>> StartEvvitorUserMigrationAsync(EvvitorUserMigrationDto evvitorUserMigration, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.StartEvvitorUserMigrationAsync(evvitorUserMigration, cancellationToken));
+
+    /// <summary>
+    /// The id in the route and the flag in the body are passed separately, and nothing here checks
+    /// that they match.
+    /// </summary>
+    public async Task<ResultDto<AvailableFeatureFlagDto>> UpdateAvailableFeatureFlagAsync(string featureFlagId, AvailableFeatureFlagDto featureFlag, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.UpdateAvailableFeatureFlagAsync(featureFlagId, featureFlag, cancellationToken));
+
+    /// <summary>
+    /// The companyId and the company body are sent as given, with no local check that they refer to
+    /// the same company.
+    /// </summary>
+    public async Task<ResultDto<CompanyDto>> UpdateCompanyAsync(string companyId, CompanyDto company, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
+        async () => await _operationServiceApi.UpdateCompanyAsync(companyId, company, cancellationToken));    
+}

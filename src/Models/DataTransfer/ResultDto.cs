@@ -1,0 +1,24 @@
+using System.Net;
+
+namespace Evvitor.Service.Operations.Models.DataTransfer;
+
+public record ResultDto<TContent>
+{
+    public TContent Content { get; init; }
+
+    public HttpStatusCode? StatusCode { get; init; }
+
+    public string? Error { get; init; }
+
+    public bool Success { get; init; }
+
+    public static ResultDto<TContent> Failed(string? error = null, HttpStatusCode? statusCode = null)
+    {
+        return new ResultDto<TContent>
+        {
+            Success = false,
+            StatusCode = statusCode,
+            Error = error
+        };
+    }
+}
