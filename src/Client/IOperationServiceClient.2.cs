@@ -21,18 +21,30 @@ namespace Evvitor.Service.Operations.Client;
 /// Calls marked InvalidatesCache change server state, and reads marked UseCaching may serve a
 /// cached result, so a new write must carry InvalidatesCache or later reads can return stale data.
 /// </summary>
-public interface IOperationServiceClient
+public partial interface IOperationServiceClient
 {
     OperationServiceOptions Options { get; }
+    /// <summary>
+    /// The content is typed as object, so callers receive the configuration without a fixed shape
+    /// and must read its fields themselves.
+    /// </summary>
     Task<ResultDto<object>> GetOpenIdConfigurationAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
+    /// <summary>
+    /// The key set comes back as a raw string; parsing it into keys is left to the caller.
+    /// </summary>
     Task<ResultDto<string>> GetJsonWebKeySetsAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
     Task<ResultDto<string>> GetPublicKeyAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
     /// <summary>
+    /// Exchanges client credentials for a token aimed at targetAudience. The token string is the
+    /// result content.
     /// Takes the client secret as a plain argument, so callers must keep it out of logs and
     /// exceptions.
     /// </summary>
     Task<ResultDto<string>> CreateInteropTokenAsync(string targetAudience, string accessGrants, string clientId, string clientSecret, CancellationToken cancellationToken = default);
     /// <summary>
+    /// Returns a second client that authenticates with a token obtained for the given grants. A
+    /// null accessGrants falls back to the configured default grants; an empty or whitespace value,
+    /// from either source, yields a failed result instead of a request.
     /// Returns another client instead of data, so a caller must use the returned client, not this
     /// one, for calls that need the granted access.
     /// </summary>
@@ -88,6 +100,9 @@ public interface IOperationServiceClient
     Task<ResultDto<AvailableFeatureFlagDto>> AddAvailableFeatureFlagAsync(AvailableFeatureFlagDto featureFlag, CancellationToken cancellationToken = default);
     Task<ResultDto<AvailableFeatureFlagDto>> GetAvailableFeatureFlagAsync(string featureFlagId, CancellationToken cancellationToken = default);
     Task<ResultDto<IReadOnlyCollection<AvailableFeatureFlagDto>>> GetAvailableFeatureFlagsAsync(CancellationToken cancellationToken = default);
+    /// <summary>
+    /// Returns true only for a success status code; the reason for a failure is not exposed.
+    /// </summary>
     [InvalidatesCache]
     Task<bool> DeleteAvailableFeatureFlagAsync(string featureFlagId, CancellationToken cancellationToken = default);
 
@@ -103,11 +118,15 @@ public interface IOperationServiceClient
     [InvalidatesCache]
     Task<bool> DeleteCompanyFeatureFlagAsync(string companyId, string featureFlagId, CancellationToken cancellationToken = default);
     /// <summary>
+    /// includeDetails carries the UseCaching attribute even though it selects detail level, so any
+    /// caching keyed on that attribute will treat this flag as its switch.
     /// Here the UseCaching marker sits on includeDetails rather than on a caching flag, so whatever
     /// reads that attribute treats includeDetails as the caching switch.
     /// </summary>
     Task<ResultDto<IReadOnlyCollection<CompanyFeatureFlagDto>>> GetCompanyFeatureFlagsByCompanyIdAsync(string companyId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default);
     /// <summary>
+    /// Same attribute placement as the by-company variant: includeDetails, not a caching flag, is
+    /// marked UseCaching.
     /// As above, includeDetails carries the UseCaching marker, so it is the parameter that caching
     /// logic reads.
     /// </summary>
@@ -143,6 +162,10 @@ public interface IOperationServiceClient
     Task<ResultDto<IReadOnlyCollection<UserV2Dto>>> GetAffiliatedUsersAsync(string companyId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
     Task<ResultDto<IReadOnlyCollection<CompanyDto>>> GetAffiliatedCompaniesAsync(string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
     Task<ResultDto<UserV2Dto>> GetCompanyAffiliationAsync(string companyId, string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
+    /// <summary>
+    /// Links an existing user record to a company; the user is sent as the body and the company
+    /// comes from the route argument.
+    /// </summary>
     [InvalidatesCache]
     Task<ResultDto<UserV2Dto>> AddCompanyAffiliationAsync(string companyId, UserV2Dto user, CancellationToken cancellationToken = default);
     [InvalidatesCache]
@@ -193,8 +216,16 @@ public interface IOperationServiceClient
 
     Task<ResultDto<ProvisioningSettingDto>> GetProvisioningSettingAsync(string productEnvironmentId, string settingName, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
     Task<ResultDto<IReadOnlyCollection<ProvisioningSettingDto>>> GetProvisioningSettingsAsync(string productEnvironmentId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default);
+    /// <summary>
+    /// The setting is attached to the environment named by productEnvironmentId; the DTO alone does
+    /// not select the target.
+    /// </summary>
     [InvalidatesCache]
     Task<ResultDto<ProvisioningSettingDto>> AddProvisioningSettingAsync(string productEnvironmentId, ProvisioningSettingDto provisioningSetting, CancellationToken cancellationToken = default);
+    /// <summary>
+    /// Settings are addressed by environment and name together, so a name is unique only within one
+    /// environment.
+    /// </summary>
     [InvalidatesCache]
     Task<bool> DeleteProvisioningSettingAsync(string productEnvironmentId, string settingName, CancellationToken cancellationToken = default);
 

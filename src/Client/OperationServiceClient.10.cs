@@ -11,41 +11,6 @@ namespace Evvitor.Service.Operations.Client
 {
     internal partial class OperationServiceClient : IOperationServiceClient
     {
-        public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByUserIdAsync(
-            string userId, 
-            bool includeDetails = false, 
-            CancellationToken cancellationToken = default)
-        {
-            // Only this method checks its identifier locally; a null, empty or whitespace user id
-            // returns a failed result without any request, and with no status code set.
-            if (string.IsNullOrWhiteSpace(userId))
-            {
-                return ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>
-                    .Failed("The user identifier was null or contains only whitespaces.");
-            }
-
-            var response = await _operationServiceApi.GetUserFeatureFlagsByUserIdAsync(
-                userId,
-                includeDetails, 
-                cancellationToken);
-
-            // A success status with a null body is still reported as a failure, carrying that
-            // success status code and the message built from response.Error.
-            if (response.IsSuccessStatusCode && response.Content is not null)
-            {
-                return new()
-                {
-                    Content = response.Content,
-                    StatusCode = response.StatusCode,
-                    Success = true,
-                };
-            }
-
-            return ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed(
-                GetMessage(response.Error),
-                response.StatusCode);
-        }
-
         public async Task<ResultDto<FinishProductInstanceProvisioningResult>> SetProvisioningToFailureAsync(
             int provisioningId, CancellationToken cancellationToken)
         {
@@ -178,39 +143,6 @@ namespace Evvitor.Service.Operations.Client
             }
 
             return ResultDto<CompanyDto>.Failed(
-                GetMessage(response.Error),
-                response.StatusCode);
-        }
-
-        /// <summary>
-        /// The feature flag body may be null and is passed to the API call as given; both
-        /// identifiers are forwarded without any local checks.
-        /// </summary>
-        public async Task<ResultDto<CompanyFeatureFlagDto?>> UpdateCompanyFeatureFlagAsync(
-            string companyId,
-            string featureFlagId,
-            CompanyFeatureFlagDto? featureFlag,
-            CancellationToken cancellationToken)
-        {
-            var response = await _operationServiceApi.UpdateCompanyFeatureFlagAsync(
-                companyId,
-                featureFlagId,
-                featureFlag,
-                cancellationToken);
-
-            // As with the available flag update, Success true always comes with a non-null
-            // Content, despite the nullable result type.
-            if (response.IsSuccessStatusCode && response.Content is not null)
-            {
-                return new()
-                {
-                    Content = response.Content,
-                    StatusCode = response.StatusCode,
-                    Success = true,
-                };
-            }
-
-            return ResultDto<CompanyFeatureFlagDto?>.Failed(
                 GetMessage(response.Error),
                 response.StatusCode);
         }

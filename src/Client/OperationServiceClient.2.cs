@@ -22,13 +22,6 @@ internal partial class OperationServiceClient : IOperationServiceClient
     public async Task<ResultDto<IReadOnlyCollection<PackageDefinitionResultDto>>> GetPackageDefinitionsAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
         async () => await _operationServiceApi.GetPackageDefinitionsAsync(cancellationToken));
     
-    /// <summary>
-    /// This is the only parameterless read without a useCaching flag, so callers cannot ask for a
-    /// cached list here.
-    /// </summary>
-    public async Task<ResultDto<IReadOnlyCollection<PackageProvisioningResultDto>>> GetPackageProvisioningsAsync(CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.GetPackageProvisioningsAsync(cancellationToken));
-    
     public async Task<ResultDto<ProductDto>> GetProductAsync(string productId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
         async () => await _operationServiceApi.GetProductAsync(productId, cancellationToken));
 
@@ -111,62 +104,4 @@ internal partial class OperationServiceClient : IOperationServiceClient
     public async Task<ResultDto<UserV2Dto>> GetUserAsync(string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
         async () => await _operationServiceApi.GetUserAsync(userId, cancellationToken));
 
-    /// <summary>
-    /// Here the [UseCaching] attribute sits on includeDetails, and unlike useCaching elsewhere that
-    /// value is sent to the service.
-    /// </summary>
-    public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByFeatureFlagIdAsync(string featureFlagId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(async () => await _operationServiceApi.GetUserFeatureFlagsByFeatureFlagIdAsync(featureFlagId, includeDetails, cancellationToken));
-    }
-
-    /// <summary>
-    /// includeDetails is forwarded to the service, and it carries the [UseCaching] attribute like
-    /// its sibling above.
-    /// </summary>
-    public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByUserIdAsync(string userId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.GetUserFeatureFlagsByUserIdAsync(userId, includeDetails, cancellationToken));
-
-    /// <summary>
-    /// This write goes through ExecuteWithRetries, so on failure the same provisioning id may reach
-    /// the service more than once.
-    /// </summary>
-    [Obsolete("Don't use! Only for internal purposes (communication between API and Provisionings Functions), signature may change any time!")]
-    public async Task<ResultDto<FinishProductInstanceProvisioningResult>> SetProvisioningToFailureAsync(int provisioningId, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.SetProvisioningToFailureAsync(provisioningId, cancellationToken));
-
-    /// <summary>
-    /// Like the failure call, this is retried on failure, so the service may receive the success
-    /// request for one id more than once.
-    /// </summary>
-    [Obsolete("Don't use! Only for internal purposes (communication between API and Provisionings Functions), signature may change any time!")]
-    public async Task<ResultDto<FinishProductInstanceProvisioningResult>> SetProvisioningToSuccessAsync(int provisioningId, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.SetProvisioningToSuccessAsync(provisioningId, cancellationToken));
-
-    /// <summary>
-    /// The same provisioning object is resent on each retry, so a retried start carries an
-    /// identical payload.
-    /// </summary>
-    public async Task<ResultDto<StartProductInstanceProvisioningResult>> StartProvisioningAsync(ProductInstanceProvisioningDto provisioning, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.StartProvisioningAsync(provisioning, cancellationToken));
-
-    /// <summary>
-    /// The migration payload is resent unchanged whenever ExecuteWithRetries repeats the call.
-    /// </summary>
-    public async Task<ResultDto<EvvitorUserMigrationDto>> StartEvvitorUserMigrationAsync(EvvitorUserMigrationDto evvitorUserMigration, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.StartEvvitorUserMigrationAsync(evvitorUserMigration, cancellationToken));
-
-    /// <summary>
-    /// The id in the route and the flag in the body are passed separately, and nothing here checks
-    /// that they match.
-    /// </summary>
-    public async Task<ResultDto<AvailableFeatureFlagDto>> UpdateAvailableFeatureFlagAsync(string featureFlagId, AvailableFeatureFlagDto featureFlag, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.UpdateAvailableFeatureFlagAsync(featureFlagId, featureFlag, cancellationToken));
-
-    /// <summary>
-    /// The companyId and the company body are sent as given, with no local check that they refer to
-    /// the same company.
-    /// </summary>
-    public async Task<ResultDto<CompanyDto>> UpdateCompanyAsync(string companyId, CompanyDto company, CancellationToken cancellationToken = default) => await ExecuteWithRetries(
-        async () => await _operationServiceApi.UpdateCompanyAsync(companyId, company, cancellationToken));    
 }

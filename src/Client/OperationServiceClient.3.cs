@@ -54,68 +54,6 @@ namespace Evvitor.Service.Operations.Client
             }
         }
 
-        /// <summary>
-        /// Triggers a provisioning update for all instances of one product environment and returns
-        /// the environment the service reports back.
-        /// </summary>
-        public async Task<ResultDto<ProductEnvironmentDto>> UpdateInstanceProvisioningsAsync(
-            string productEnvironmentId, 
-            CancellationToken cancellationToken = default)
-        {
-            try
-            {
-                var response = await _operationServiceApi.UpdateInstanceProvisioningsAsync(
-                    productEnvironmentId,
-                    cancellationToken);
-
-                return response.IsSuccessStatusCode && response.Content != null
-                    ? new ResultDto<ProductEnvironmentDto>{
-                        Content = response.Content,
-                        StatusCode = response.StatusCode,
-                        Success = true
-                    }
-                    : ResultDto<ProductEnvironmentDto>
-                        .Failed(GetMessage(response.Error), response.StatusCode);
-            }
-            catch (Exception exception)
-            {
-                return ResultDto<ProductEnvironmentDto>
-                    .Failed(GetMessage(exception));
-            }
-        }
-
-        /// <summary>
-        /// Package definitions are keyed by an int id, unlike the string ids used for the other
-        /// records.
-        /// </summary>
-        public async Task<ResultDto<PackageDefinitionResultDto>> UpdatePackageDefinitionAsync(
-            int packageDefinitionId, 
-            PackageDefinitionInputDto packageDefinitionInputDto, 
-            CancellationToken cancellationToken = default)
-        {
-            try
-            {
-                var response = await _operationServiceApi.UpdatePackageDefinitionAsync(
-                    packageDefinitionId,
-                    packageDefinitionInputDto,
-                    cancellationToken);
-
-                return response.IsSuccessStatusCode && response.Content != null
-                    ? new ResultDto<PackageDefinitionResultDto>{
-                        Content = response.Content,
-                        StatusCode = response.StatusCode,
-                        Success = true
-                    }
-                    : ResultDto<PackageDefinitionResultDto>
-                        .Failed(GetMessage(response.Error), response.StatusCode);
-            }
-            catch (Exception exception)
-            {
-                return ResultDto<PackageDefinitionResultDto>
-                    .Failed(GetMessage(exception));
-            }
-        }
-        
         public async Task<ResultDto<ProductDto>> UpdateProductAsync(
             string productId, 
             ProductDto? product, 
@@ -130,7 +68,7 @@ namespace Evvitor.Service.Operations.Client
 
             try
             {
-                var response = await _operationServiceApi.AddProductAsync(product, cancellationToken);
+                var response = await _operationServiceApi.UpdateProductAsync(productId, product, cancellationToken);
 
                 return response.IsSuccessStatusCode && response.Content != null
                     ? new ResultDto<ProductDto>{

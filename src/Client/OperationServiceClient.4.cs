@@ -124,9 +124,9 @@ namespace Evvitor.Service.Operations.Client
                 // When the call fails but the server sent an error body, that raw body becomes the
                 // failure message instead of the text from GetMessage, so callers see the server's
                 // own error text.
-                if (!response.IsSuccessStatusCode && response is not null && response.Error?.Content is not null)
+                if (!response.IsSuccessStatusCode && response is not null && response.Error is ApiException { Content: not null } apiException)
                 {
-                    return ResultDto<PackageDefinitionResultDto>.Failed(response.Error.Content,
+                    return ResultDto<PackageDefinitionResultDto>.Failed(apiException.Content,
                         response.StatusCode);
                 }
 
@@ -152,9 +152,9 @@ namespace Evvitor.Service.Operations.Client
 
             // A failure that carries an error body returns that body verbatim; only failures
             // without one fall through to GetMessage below.
-            if (!response.IsSuccessStatusCode && response is not null && response.Error?.Content is not null)
+            if (!response.IsSuccessStatusCode && response is not null && response.Error is ApiException { Content: not null } apiException)
             {
-                return ResultDto<StartPackageProvisioningResultDto>.Failed(response.Error.Content,
+                return ResultDto<StartPackageProvisioningResultDto>.Failed(apiException.Content,
                     response.StatusCode);
             }
 
@@ -201,7 +201,7 @@ namespace Evvitor.Service.Operations.Client
         {
             // userId is not checked before the request and this call is not wrapped in the
             // GetResult retry policy, so a failed response is returned after one attempt.
-            var response = await _operationServiceApi.GetCompaniesAsync(userId, cancellationToken);
+            var response = await _operationServiceApi.GetAffiliatedCompaniesAsync(userId, cancellationToken);
 
             return response.IsSuccessStatusCode && response.Content is not null
                 ? new ResultDto<IReadOnlyCollection<CompanyDto>>

@@ -144,7 +144,7 @@ namespace Evvitor.Service.Operations.Client
                 return ResultDto<IReadOnlyCollection<CompanyFeatureFlagDto>>.Failed(message: "The company identifier was null or contains only whitespaces.");
             }
 
-            var response = await _operationServiceApi.GetCompanyFeatureFlagsAsync(companyId, includeDetails, cancellationToken);
+            var response = await _operationServiceApi.GetCompanyFeatureFlagsByCompanyIdAsync(companyId, includeDetails, cancellationToken);
 
             return response.IsSuccessStatusCode && response.Content != null
                 ? new ResultDto<IReadOnlyCollection<CompanyFeatureFlagDto>> { Content = response.Content, StatusCode = response.StatusCode, Success = true }

@@ -1,6 +1,5 @@
 using System.Security.Claims;
 using Evvitor.Base;
-using Evvitor.Service.Operations.Api.Refit;
 using Evvitor.Service.Operations.Models.DataTransfer;
 using Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition;
 using Evvitor.Service.Operations.Models.Options;
@@ -125,7 +124,7 @@ internal partial class OperationServiceClient : IOperationServiceClient
     /// </summary>
     public async Task<ResultDto<PackageDefinitionResultDto>> GetProvisioningPackageAsync(int provisioningPackageId, CancellationToken cancellationToken = default)
     {
-        var apiResponse = await _operationServiceApi.GetProvisioningPackageAsync(provisioningPackageId, cancellationToken);
+        var apiResponse = await _operationServiceApi.GetPackageDefinitionByIdAsync(provisioningPackageId, cancellationToken);
 
         return apiResponse.IsSuccessStatusCode && apiResponse.Content is not null
             ? new ResultDto<PackageDefinitionResultDto> { Content = apiResponse.Content, StatusCode = apiResponse.StatusCode, Success = true }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Evvitor.Service.Operations.Contracts.Clients;
 using Evvitor.Service.Operations.Models.DataTransfer;
 using Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition;
 using Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning;

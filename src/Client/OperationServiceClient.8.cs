@@ -3,11 +3,7 @@ namespace Evvitor.Service.Operations.Client;
 
 using Evvitor.Service.Operations.Models;
 using Evvitor.Service.Operations.Models.DataTransfer;
-using Evvitor.Service.Operations.Models.DataTransfer.Commands;
 using Evvitor.Service.Operations.Models.DataTransfer.Provisionings;
-using Evvitor.Service.Operations.ProductInstanceProvisioners;
-using Evvitor.Service.Operations.ProductInstances;
-using Evvitor.Service.Operations.Products;
 
 internal partial class OperationServiceClient : IOperationServiceClient
 {

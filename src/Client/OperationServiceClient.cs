@@ -121,16 +121,6 @@ internal partial class OperationServiceClient : IOperationServiceClient
         return await ExecuteWithRetries(() => _operationServiceApi.AddAvailableFeatureFlagAsync(featureFlag, cancellationToken)).ConfigureAwait(false);
     }
 
-    public async Task<ResultDto<IReadOnlyCollection<AvailableFeatureFlagDto>>> GetAvailableFeatureFlagsAsync(CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetAvailableFeatureFlagsAsync(cancellationToken)).ConfigureAwait(false);
-    }
-
-    public async Task<ResultDto<AvailableFeatureFlagDto>> GetAvailableFeatureFlagAsync(string featureFlagId, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetAvailableFeatureFlagAsync(featureFlagId, cancellationToken)).ConfigureAwait(false);
-    }
-
     /// <summary>
     /// Deletes are sent once, outside ExecuteWithRetries, and reduce the response to a bool; the
     /// error body and status code are dropped.
@@ -139,16 +129,6 @@ internal partial class OperationServiceClient : IOperationServiceClient
     {
         var response = await _operationServiceApi.DeleteAvailableFeatureFlagAsync(featureFlagId, cancellationToken);
         return response.IsSuccessStatusCode;
-    }
-
-    public async Task<ResultDto<IReadOnlyCollection<FeatureFlagsDto>>> GetFeatureFlagsOfUserWithinCompany(string companyId, string userId, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetFeatureFlagsOfUserWithinCompany(companyId, userId, cancellationToken)).ConfigureAwait(false);
-    }
-
-    public async Task<ResultDto<IReadOnlyCollection<FeatureFlagsDto>>> GetFeatureFlagsOfCurrentUserWithinCompany(string companyId, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetFeatureFlagsOfCurrentUserWithinCompany(companyId, cancellationToken)).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<CompanyFeatureFlagDto>> AddCompanyFeatureFlagAsync(CompanyFeatureFlagDto featureFlag, CancellationToken cancellationToken = default)
@@ -160,25 +140,6 @@ internal partial class OperationServiceClient : IOperationServiceClient
     {
         var response = await _operationServiceApi.DeleteCompanyFeatureFlagAsync(companyId, featureFlagId, cancellationToken);
         return response.IsSuccessStatusCode;
-    }
-
-    /// <summary>
-    /// includeDetails is forwarded to the api as a query argument, while its UseCaching attribute
-    /// is the same one that other methods put on their useCaching flag.
-    /// </summary>
-    public async Task<ResultDto<IReadOnlyCollection<CompanyFeatureFlagDto>>> GetCompanyFeatureFlagsByCompanyIdAsync(string companyId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetCompanyFeatureFlagsByCompanyIdAsync(companyId, includeDetails, cancellationToken)).ConfigureAwait(false);
-    }
-
-    public async Task<ResultDto<IReadOnlyCollection<CompanyFeatureFlagDto>>> GetCompanyFeatureFlagsByFeatureFlagIdAsync(string featureFlagId, [UseCaching] bool includeDetails = false, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetCompanyFeatureFlagsByFeatureFlagIdAsync(featureFlagId, includeDetails, cancellationToken)).ConfigureAwait(false);
-    }
-
-    public async Task<ResultDto<UserFeatureFlagDto>> AddUserFeatureFlagAsync(UserFeatureFlagDto featureFlag, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.AddUserFeatureFlagAsync(featureFlag, cancellationToken)).ConfigureAwait(false);
     }
 
     public async Task<bool> DeleteUserFeatureFlagAsync(string userId, string featureFlagId, CancellationToken cancellationToken = default)
@@ -198,35 +159,16 @@ internal partial class OperationServiceClient : IOperationServiceClient
         return response.IsSuccessStatusCode;
     }
 
-    public async Task<ResultDto<ProductEnvironmentDto>> AddProductEnvironmentAsync(ProductEnvironmentDto productEnvironment, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.AddProductEnvironmentAsync(productEnvironment, cancellationToken)).ConfigureAwait(false);
-    }
-
     public async Task<bool> DeleteProductEnvironmentAsync(string productEnvironmentId, CancellationToken cancellationToken = default)
     {
         var response = await _operationServiceApi.DeleteProductEnvironmentAsync(productEnvironmentId, cancellationToken);
         return response.IsSuccessStatusCode;
     }
 
-    public async Task<ResultDto<ProductInstanceDto>> AddProductInstanceAsync(ProductInstanceDto productInstance, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.AddProductInstanceAsync(productInstance, cancellationToken)).ConfigureAwait(false);
-    }
-
     public async Task<bool> DeleteProductInstanceAsync(string productInstanceId, CancellationToken cancellationToken = default)
     {
         var response = await _operationServiceApi.DeleteProductInstanceAsync(productInstanceId, cancellationToken);
         return response.IsSuccessStatusCode;
-    }
-
-    /// <summary>
-    /// Additions go through ExecuteWithRetries, so a request that reached the server but whose
-    /// response failed may be sent again; whether that creates duplicates depends on the service.
-    /// </summary>
-    public async Task<ResultDto<ProvisioningSettingDto>> AddProvisioningSettingAsync(string productEnvironmentId, ProvisioningSettingDto provisioningSetting, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.AddProvisioningSettingAsync(productEnvironmentId, provisioningSetting, cancellationToken)).ConfigureAwait(false);
     }
 
     public async Task<bool> DeleteProvisioningSettingAsync(string productEnvironmentId, string settingName, CancellationToken cancellationToken = default)
@@ -285,20 +227,4 @@ internal partial class OperationServiceClient : IOperationServiceClient
         return await ExecuteWithRetries(() => _operationServiceApi.GetCompanyAffiliationAsync(companyId, userId, cancellationToken)).ConfigureAwait(false);
     }
 
-    /// <summary>
-    /// Retried like every other create; a repeated attempt submits the same input DTO again.
-    /// </summary>
-    public async Task<ResultDto<PackageDefinitionResultDto>> CreatePackageDefinitionAsync(PackageDefinitionInputDto packageDefinitionInputDto, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.CreatePackageDefinitionAsync(packageDefinitionInputDto, cancellationToken)).ConfigureAwait(false);
-    }
-
-    /// <summary>
-    /// The result only reports that provisioning was started; progress must be tracked through
-    /// whatever the result DTO returns.
-    /// </summary>
-    public async Task<ResultDto<StartPackageProvisioningResultDto>> CreatePackageProvisioningAsync(PackageProvisioningInputDto packageProvisioningInputDto, CancellationToken cancellationToken = default)
-    {
-        return await ExecuteWithRetries(() => _operationServiceApi.CreatePackageProvisioningAsync(packageProvisioningInputDto, cancellationToken)).ConfigureAwait(false);
-    }
 }

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Http;
 
-using Evvitor.Abstractions.Models.Constants;
 
 using System.Security.Claims;
 

@@ -97,7 +97,7 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         _logger.LogWarning("Elevated ops service client returned more than one search service product instance with distinct base URLs for company '{Company}', client instance identifier '{ClientInstanceIdentifier}' - trying to determine correct one based on client instance identifier", companyId, clientInstanceId);
 
         // query all server product instance servers by client instance identifier, if any
-        result1 = await elevatedClient.GetProductInstanceServersAsync(clientInstanceIdentifier: clientInstanceId, productId: productId);
+        result1 = await elevatedClient.GetProductInstanceServersAsync(clientInstanceId, serverProductId: productId);
         if (!result1.Success || result1.Content == null)
         {
             _logger.LogError("Cannot retrieve search service product instances based on client instance identifier from elevated ops service client for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", companyId, clientInstanceId);

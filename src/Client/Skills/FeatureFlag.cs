@@ -21,7 +21,7 @@ internal record FeatureFlag : Feature, IFeatureFlag
     /// Initializes a new instance of the <see cref="FeatureFlag"/> class.
     /// </summary>
     /// <param name="dto">The <see cref="CompanyFeatureFlagDto"/> to initialize from.</param>
-    public FeatureFlag(CompanyFeatureFlagDto dto) : base(dto.Details ?? new AvailableFeatureFlagDto(dto.FeatureFlagId))
+    public FeatureFlag(CompanyFeatureFlagDto dto) : base(dto.Details ?? new AvailableFeatureFlagDto(dto.FeatureFlagId, default, default, default, default, default, default))
     {
         // If the DTO has no Details, the base is built from a DTO holding only FeatureFlagId, so
         // name and description fields stay null while the activation state is still taken.

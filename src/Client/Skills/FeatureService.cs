@@ -92,7 +92,7 @@ public class FeatureService : IFeatureService
         {
             // A user with no stored entry gets a fresh record marked inactive, so the update below
             // creates the override rather than failing the lookup.
-            requestedFeature = new(featureId, userId, false);
+            requestedFeature = new(featureId, userId, false, default);
         }
 
         // if already activated return true
@@ -174,7 +174,7 @@ public class FeatureService : IFeatureService
         {
             // A missing user entry is seeded as active only so the check below treats it as a real
             // record; it is then written back as an explicit inactive override.
-            requestedFeature = new(featureId, userId, true);
+            requestedFeature = new(featureId, userId, true, default);
         }
 
         // if already deactivated return true

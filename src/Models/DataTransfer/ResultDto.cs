@@ -12,13 +12,15 @@ public record ResultDto<TContent>
 
     public bool Success { get; init; }
 
-    public static ResultDto<TContent> Failed(string? error = null, HttpStatusCode? statusCode = null)
+    public static ResultDto<TContent> Failed(string? message = null, HttpStatusCode? statusCode = null)
     {
         return new ResultDto<TContent>
         {
             Success = false,
             StatusCode = statusCode,
-            Error = error
+            Error = message
         };
     }
+
+    public static ResultDto<TContent> Failed(Exception exception) => Failed(exception.Message);
 }

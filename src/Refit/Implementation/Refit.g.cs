@@ -17,7 +17,6 @@ namespace Refit.Implementation
     using global::Evvitor.Service.Operations.Models.DataTransfer;
     using global::Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition;
     using global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning;
-    using global::Evvitor.Service.Operations.Models.DataTransfer.ProvisionHookTokens;
     using global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings;
     using global::Evvitor.Service.Operations.Models.DataTransfer.Migrations;
     using global::Evvitor.Service.Operations.Models.Options;
@@ -31,7 +30,7 @@ namespace Refit.Implementation
     [global::System.Diagnostics.DebuggerNonUserCode]
     [global::Evvitor.Service.Operations.ClientRefitInternalGenerated.Preserve]
     
-    internal static class Generated
+    internal static class GeneratedEvvitor_Service_Operations_Client
     {
         /// <inheritdoc />
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Text;
-using Evvitor.Service.Operations.Models.Domain.Migrations;
 
 namespace Evvitor.Service.Operations.Models.DataTransfer.Migrations;
 
