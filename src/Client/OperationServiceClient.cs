@@ -42,12 +42,12 @@ internal partial class OperationServiceClient : IOperationServiceClient
     {
         // useCaching is never read here; whatever effect it has comes from the UseCaching
         // attribute, not from this body.
-        return await ExecuteWithRetries(() => _operationServiceApi.GetOpenIdConfigurationAsync(cancellationToken)).ConfigureAwait(false);
+        return await GetOpenIdConfigurationAsync(cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<string>> GetJsonWebKeySetsAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetJsonWebKeySetsAsync(cancellationToken)).ConfigureAwait(false);
+        return await GetJsonWebKeySetsAsync(cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<IOperationServiceClient>> GetElevatedClient(string accessGrants = null, [UseCaching] bool useCaching = true,
@@ -113,7 +113,7 @@ internal partial class OperationServiceClient : IOperationServiceClient
 
     public async Task<ResultDto<DeploymentOptions>> GetDeploymentInfoAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetDeploymentInfoAsync(cancellationToken)).ConfigureAwait(false);
+        return await GetDeploymentInfoAsync(cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<AvailableFeatureFlagDto>> AddAvailableFeatureFlagAsync(AvailableFeatureFlagDto featureFlag, CancellationToken cancellationToken = default)
@@ -193,12 +193,12 @@ internal partial class OperationServiceClient : IOperationServiceClient
     /// </summary>
     public async Task<ResultDto<IReadOnlyCollection<CompanyDto>>> GetCompaniesAsync([UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetCompaniesAsync(cancellationToken)).ConfigureAwait(false);
+        return await GetCompaniesAsync(cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<CompanyDto>> GetCompanyAsync(string companyId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetCompanyAsync(companyId, cancellationToken)).ConfigureAwait(false);
+        return await GetCompanyAsync(companyId, cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<UserV2Dto>> AddCompanyAffiliationAsync(string companyId, UserV2Dto user, CancellationToken cancellationToken = default)
@@ -214,17 +214,17 @@ internal partial class OperationServiceClient : IOperationServiceClient
 
     public async Task<ResultDto<IReadOnlyCollection<CompanyDto>>> GetAffiliatedCompaniesAsync(string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetAffiliatedCompaniesAsync(userId, cancellationToken)).ConfigureAwait(false);
+        return await GetAffiliatedCompaniesAsync(userId, cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<IReadOnlyCollection<UserV2Dto>>> GetAffiliatedUsersAsync(string companyId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetAffiliatedUsersAsync(companyId, cancellationToken)).ConfigureAwait(false);
+        return await GetAffiliatedUsersAsync(companyId, cancellationToken).ConfigureAwait(false);
     }
 
     public async Task<ResultDto<UserV2Dto>> GetCompanyAffiliationAsync(string companyId, string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default)
     {
-        return await ExecuteWithRetries(() => _operationServiceApi.GetCompanyAffiliationAsync(companyId, userId, cancellationToken)).ConfigureAwait(false);
+        return await GetCompanyAffiliationAsync(companyId, userId, cancellationToken).ConfigureAwait(false);
     }
 
 }
