@@ -63,6 +63,10 @@ namespace Evvitor.Service.Operations.Client
             }
         }
 
+        /// <summary>
+        /// This is the only parameterless read without a useCaching flag, so callers cannot ask for a
+        /// cached list here.
+        /// </summary>
         public async Task<ResultDto<IReadOnlyCollection<PackageProvisioningResultDto>>> GetPackageProvisioningsAsync(CancellationToken cancellationToken = default)
         {
             try

@@ -93,9 +93,8 @@ public static class OperationServiceApp
         app.MapPost("/provisionings", (ProductInstanceProvisioningDto provisioning) => Results.Ok(store.StartProvisioning(provisioning)));
         app.MapGet("/provisionings", (ProvisioningState? state, int? pageIndex, int? pageSize) =>
         {
-            var matching = store.Provisionings.Values.Where(x => state == null || x.State == state).OrderBy(x => x.Id).ToList();
-            var (index, size) = (pageIndex ?? 0, pageSize ?? 20);
-            return Results.Ok(new ProductInstanceProvisioningResultPage(matching.Count, index, size, matching.Skip(index * size).Take(size).ToList()));
+            var (total, index, size, items) = Page(store.Provisionings.Values.Where(x => state == null || x.State == state).OrderBy(x => x.Id), pageIndex, pageSize);
+            return Results.Ok(new ProductInstanceProvisioningResultPage(total, index, size, items));
         });
         app.MapGet("/provisionings/{id:int}", (int id) => store.Provisionings.TryGetValue(id, out var provisioning) ? Results.Ok(provisioning) : Results.NotFound());
         app.MapGet("/provisionings/status/{id:int}", (int id, string? callbackToken) =>
@@ -149,10 +148,19 @@ public static class OperationServiceApp
         app.MapGet("/migrations/symbiouser/{id:int}", (int id) => store.Migrations.TryGetValue(id, out var migration) ? Results.Ok(migration) : Results.NotFound());
         app.MapGet("/migrations/symbiouser", (MigrationState? state, int? pageIndex, int? pageSize) =>
         {
-            var matching = store.Migrations.Values.Where(x => state == null || x.State == state).OrderBy(x => x.Id).ToList();
-            var (index, size) = (pageIndex ?? 0, pageSize ?? 20);
-            return Results.Ok(new EvvitorUserMigrationResultPage(matching.Count, index, size, matching.Skip(index * size).Take(size).ToList()));
+            var (total, index, size, items) = Page(store.Migrations.Values.Where(x => state == null || x.State == state).OrderBy(x => x.Id), pageIndex, pageSize);
+            return Results.Ok(new EvvitorUserMigrationResultPage(total, index, size, items));
         });
+    }
+
+    /// <summary>
+    /// One page of the matching items; the first page, of 20, when none is asked for.
+    /// </summary>
+    private static (int Total, int Index, int Size, List<T> Items) Page<T>(IEnumerable<T> matching, int? pageIndex, int? pageSize)
+    {
+        var all = matching.ToList();
+        var (index, size) = (pageIndex ?? 0, pageSize ?? 20);
+        return (all.Count, index, size, all.Skip(index * size).Take(size).ToList());
     }
 
     private static IResult Finish(Store store, int id, ProvisioningState state)
@@ -180,9 +188,9 @@ public static class OperationServiceApp
             store.CompanyFlags.TryRemove((companyId, featureFlagId), out _) ? Results.Ok() : Results.NotFound());
 
         app.MapGet("/userFeatureFlags/byUserId/{userId}", (string userId, bool includeDetails) =>
-            Results.Ok(store.UserFlags.Values.Where(x => x.UserId == userId).Select(x => x with { Details = includeDetails ? store.AvailableFeatureFlags.GetValueOrDefault(x.FeatureFlagId) : null }).ToList()));
+            Results.Ok(store.UserFlags.Values.Where(x => x.UserId == userId).Select(x => store.WithDetails(x, includeDetails)).ToList()));
         app.MapGet("/userFeatureFlags/byFeatureFlagId/{featureFlagId}", (string featureFlagId, bool includeDetails) =>
-            Results.Ok(store.UserFlags.Values.Where(x => x.FeatureFlagId == featureFlagId).Select(x => x with { Details = includeDetails ? store.AvailableFeatureFlags.GetValueOrDefault(x.FeatureFlagId) : null }).ToList()));
+            Results.Ok(store.UserFlags.Values.Where(x => x.FeatureFlagId == featureFlagId).Select(x => store.WithDetails(x, includeDetails)).ToList()));
         app.MapPost("/userFeatureFlags", (UserFeatureFlagDto flag) => Results.Ok(store.UserFlags[(flag.UserId, flag.FeatureFlagId)] = flag));
         // The service keeps a user's override even when the update is its first write.
         app.MapPut("/userFeatureFlags/{userId}/{featureFlagId}", (string userId, string featureFlagId, UserFeatureFlagDto flag) =>

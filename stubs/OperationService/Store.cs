@@ -65,6 +65,9 @@ public class Store
     public CompanyFeatureFlagDto WithDetails(CompanyFeatureFlagDto flag, bool includeDetails) =>
         flag with { Details = includeDetails ? AvailableFeatureFlags.GetValueOrDefault(flag.FeatureFlagId) : null };
 
+    public UserFeatureFlagDto WithDetails(UserFeatureFlagDto flag, bool includeDetails) =>
+        flag with { Details = includeDetails ? AvailableFeatureFlags.GetValueOrDefault(flag.FeatureFlagId) : null };
+
     /// <summary>
     /// One entry for each flag of the company, with the user's own setting; null where the user has none.
     /// </summary>
