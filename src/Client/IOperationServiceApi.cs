@@ -158,11 +158,10 @@ namespace Evvitor.Service.Operations.Client
         public Task<IApiResponse<FinishProductInstanceProvisioningResult>> SetProvisioningToFailureAsync(int provisioningId, CancellationToken cancellationToken = default);
 
         /// <summary>
-        /// Starting a provisioning returns no body. The new provisioning has to be found afterwards
-        /// through the list call.
+        /// Starting a provisioning returns the new provisioning's id and callback token.
         /// </summary>
         [Post("/provisionings")]
-        public Task<IApiResponse> StartProvisioningAsync([Body] ProductInstanceProvisioningDto provisioning, CancellationToken cancellationToken = default);
+        public Task<IApiResponse<StartProductInstanceProvisioningResult>> StartProvisioningAsync([Body] ProductInstanceProvisioningDto provisioning, CancellationToken cancellationToken = default);
 
         #endregion
 
@@ -302,10 +301,10 @@ namespace Evvitor.Service.Operations.Client
 
         #region PackageProvisioning
         /// <summary>
-        /// No body is returned. Created provisionings are only visible through the list call.
+        /// Returns the new package provisioning's id; its instances are visible through the list call.
         /// </summary>
         [Post("/v2/packageProvisionings")]
-        public Task<IApiResponse> CreatePackageProvisioningAsync([Body] PackageProvisioningInputDto packageProvisioningInputDto, CancellationToken cancellationToken = default);
+        public Task<IApiResponse<StartPackageProvisioningResultDto>> CreatePackageProvisioningAsync([Body] PackageProvisioningInputDto packageProvisioningInputDto, CancellationToken cancellationToken = default);
 
         [Get("/v2/packageProvisionings")]
         public Task<IApiResponse<IReadOnlyCollection<PackageProvisioningResultDto>>> GetPackageProvisioningsAsync(CancellationToken cancellationToken = default);

@@ -56,13 +56,14 @@ namespace Evvitor.Service.Operations.Client
         {
             var response = await _operationServiceApi.StartProvisioningAsync(provisioning, cancellationToken);
 
-            // Only the status code is checked here; the successful result never carries Content,
-            // so callers get no StartProductInstanceProvisioningResult back even when the call
-            // succeeds.
+            // Only the status code is checked here; the successful result carries the body as the
+            // service returned it.
             if (response.IsSuccessStatusCode)
             {
                 return new()
                 {
+                    Content = response.Content,
+                    StatusCode = response.StatusCode,
                     Success = true,
                 };
             }

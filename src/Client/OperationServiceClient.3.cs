@@ -235,7 +235,7 @@ namespace Evvitor.Service.Operations.Client
                             .Failed(GetMessage(response.Error), response.StatusCode);
                 }
 
-                await Task.Delay(TimeSpan.FromMicroseconds(250));
+                await Task.Delay(TimeSpan.FromMilliseconds(250));
 
                 --retries;
             }

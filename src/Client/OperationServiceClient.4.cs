@@ -158,12 +158,13 @@ namespace Evvitor.Service.Operations.Client
                     response.StatusCode);
             }
 
-            // Success here depends only on the status code: the returned result never carries
-            // Content or StatusCode, so callers get Success alone even when the server returned a
-            // body.
+            // Success here depends only on the status code; the result carries the body and status
+            // code as the server returned them.
             return response.IsSuccessStatusCode
                 ? new ResultDto<StartPackageProvisioningResultDto>
                 {
+                    Content = response.Content,
+                    StatusCode = response.StatusCode,
                     Success = true,
                 }
                 : ResultDto<StartPackageProvisioningResultDto>.Failed(GetMessage(response.Error), response.StatusCode);

@@ -76,7 +76,7 @@ internal partial class OperationServiceClient : IOperationServiceClient
         // A success status with a null body is turned into a failed result, the same as in the
         // other lookups.
         return response.IsSuccessStatusCode && response.Content != null
-            ? new ResultDto<ProductInstanceProvisioningDto> { Content = response.Content, Success = true }
+            ? new ResultDto<ProductInstanceProvisioningDto> { Content = response.Content, StatusCode = response.StatusCode, Success = true }
             : ResultDto<ProductInstanceProvisioningDto>.Failed(this.GetMessage(response.Error), response.StatusCode);
     }
 

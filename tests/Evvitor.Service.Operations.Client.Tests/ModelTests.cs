@@ -39,10 +39,10 @@ public class ModelTests(ServiceFixture service)
         element.SetType("user");
 
         Assert.Equal(("ada@example.com", "Ada", "Lovelace", "ada@upn", "user"), (element.GetEmail(), element.GetGivenName(), element.GetFamilyName(), element.GetUpn(), element.GetElementType()));
-        Assert.Equal(UserRole.Default, element.GetUserRole());
+        Assert.Equal(UserRole.Guest, element.GetUserRole());
         element.Attributes.Add(Attribute("roleAdministrator", "True"));
         Assert.Equal(UserRole.Admin, element.GetUserRole());
-        Assert.Equal(UserRole.Guest, new UserElementDto().GetUserRole());
+        Assert.Equal(UserRole.Default, new UserElementDto().GetUserRole());
         Assert.Null(new UserElementDto().GetEmail());
     }
 

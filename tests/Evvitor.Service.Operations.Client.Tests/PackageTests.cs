@@ -58,8 +58,9 @@ public class PackageTests(ServiceFixture service)
         var (companyId, clientProductId, serverProductId, flagId) = (ServiceFixture.NewId(), ServiceFixture.NewId(), ServiceFixture.NewId(), ServiceFixture.NewId());
         var definition = (await _client.CreatePackageDefinitionAsync(Definition(clientProductId, serverProductId, flagId))).Content;
 
-        Assert.True((await _client.CreatePackageProvisioningAsync(new PackageProvisioningInputDto { CompanyId = companyId, PackageDefinitionId = definition.Id })).Success);
+        var started = await _client.CreatePackageProvisioningAsync(new PackageProvisioningInputDto { CompanyId = companyId, PackageDefinitionId = definition.Id });
         var provisioning = (await _client.GetPackageProvisioningsAsync()).Content.Single(x => x.PackageDefinitionId == definition.Id);
+        Assert.Equal((true, HttpStatusCode.OK, provisioning.Id), (started.Success, started.StatusCode, started.Content?.ProvisioningId));
         Assert.Equal(2, provisioning.Instances.Count);
         var clientInstance = (await _client.GetProductInstancesAsync(companyId, productId: clientProductId)).Content.Single();
         var serverInstance = (await _client.GetProductInstancesAsync(companyId, productId: serverProductId)).Content.Single();

@@ -15,9 +15,12 @@ public class ProvisioningTests(ServiceFixture service)
     public async Task ProvisioningsAreStartedPagedReadAndFinished()
     {
         var instanceIds = new[] { ServiceFixture.NewId(), ServiceFixture.NewId() };
+        var starts = new List<StartProductInstanceProvisioningResult>();
         foreach (var instanceId in instanceIds)
         {
-            Assert.True((await _client.StartProvisioningAsync(new ProductInstanceProvisioningDto(0, "company", "environment", instanceId, ProvisioningState.CurrentlyExecuting, []))).Success);
+            var start = await _client.StartProvisioningAsync(new ProductInstanceProvisioningDto(0, "company", "environment", instanceId, ProvisioningState.CurrentlyExecuting, []));
+            Assert.True(start.Success);
+            starts.Add(start.Content);
         }
 
         var page = (await _client.GetProvisioningsAsync(ProvisioningState.NotStarted, 0, 1000)).Content;
@@ -29,6 +32,7 @@ public class ProvisioningTests(ServiceFixture service)
 
         var provisioning = started[0];
         var callbackToken = provisioning.Tokens.Single(x => x.Type == "callbackToken").Value;
+        Assert.Contains(new StartProductInstanceProvisioningResult(provisioning.Id, callbackToken), starts);
         Assert.Equal(provisioning.ProductInstanceId, (await _client.GetProvisioningAsync(provisioning.Id)).Content.ProductInstanceId);
         Assert.Equal(provisioning.ProductInstanceId, (await _client.GetProvisioningStatusAsync(provisioning.Id, callbackToken)).Content.ProductInstanceId);
         Assert.Equal(HttpStatusCode.Forbidden, (await _client.GetProvisioningStatusAsync(provisioning.Id, "wrong")).StatusCode);

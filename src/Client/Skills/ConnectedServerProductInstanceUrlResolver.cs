@@ -72,12 +72,12 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         // if there is only one server product instance, determine the search server url from this one
         if (productInstances.Count == 1)
         {
-            // With exactly one instance its URL is returned as is, even if null or empty, because
-            // no filtering happens on this path.
+            // With exactly one instance its URL is returned as is; a missing one gives the empty
+            // string of a failure, as no filtering happens on this path.
             var url = productInstances.First().Url;
             _logger.LogInformation("Elevated ops service client returned search service base URL '{BaseUrl}' for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", url, companyId, clientInstanceId);
             
-            return url;
+            return url ?? string.Empty;
         }
         
         // multiple server instance URLs found - check if they are the same, after all

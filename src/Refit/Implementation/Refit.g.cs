@@ -132,11 +132,11 @@ namespace Refit.Implementation
                 return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition.PackageDefinitionResultDto>>)func(Client, arguments);
             }
             /// <inheritdoc />
-            public global::System.Threading.Tasks.Task<global::Refit.IApiResponse> CreatePackageProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto packageProvisioningInputDto, global::System.Threading.CancellationToken cancellationToken)
+            public global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.StartPackageProvisioningResultDto>> CreatePackageProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto packageProvisioningInputDto, global::System.Threading.CancellationToken cancellationToken)
             {
                 var arguments = new object[] { packageProvisioningInputDto, cancellationToken };
                 var func = requestBuilder.BuildRestResultFuncForMethod("CreatePackageProvisioningAsync", new global::System.Type[] { typeof(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto), typeof(global::System.Threading.CancellationToken)}        );
-                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.StartPackageProvisioningResultDto>>)func(Client, arguments);
             }
             /// <inheritdoc />
             public global::System.Threading.Tasks.Task<global::Refit.IApiResponse> DeleteAvailableFeatureFlagAsync(string featureFlagId, global::System.Threading.CancellationToken cancellationToken)
@@ -475,11 +475,11 @@ namespace Refit.Implementation
                 return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.FinishProductInstanceProvisioningResult>>)func(Client, arguments);
             }
             /// <inheritdoc />
-            public global::System.Threading.Tasks.Task<global::Refit.IApiResponse> StartProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto provisioning, global::System.Threading.CancellationToken cancellationToken)
+            public global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.StartProductInstanceProvisioningResult>> StartProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto provisioning, global::System.Threading.CancellationToken cancellationToken)
             {
                 var arguments = new object[] { provisioning, cancellationToken };
                 var func = requestBuilder.BuildRestResultFuncForMethod("StartProvisioningAsync", new global::System.Type[] { typeof(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto), typeof(global::System.Threading.CancellationToken)}        );
-                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.StartProductInstanceProvisioningResult>>)func(Client, arguments);
             }
             /// <inheritdoc />
             public global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Migrations.EvvitorUserMigrationDto>> StartEvvitorUserMigrationAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Migrations.EvvitorUserMigrationDto evvitorUserMigration, global::System.Threading.CancellationToken cancellationToken)
@@ -637,11 +637,11 @@ namespace Refit.Implementation
                 return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageDefinition.PackageDefinitionResultDto>>)func(Client, arguments);
             }
             /// <inheritdoc />
-            global::System.Threading.Tasks.Task<global::Refit.IApiResponse> global::Evvitor.Service.Operations.Client.IOperationServiceApi.CreatePackageProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto packageProvisioningInputDto, global::System.Threading.CancellationToken cancellationToken)
+            global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.StartPackageProvisioningResultDto>> global::Evvitor.Service.Operations.Client.IOperationServiceApi.CreatePackageProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto packageProvisioningInputDto, global::System.Threading.CancellationToken cancellationToken)
             {
                 var arguments = new object[] { packageProvisioningInputDto, cancellationToken };
                 var func = requestBuilder.BuildRestResultFuncForMethod("CreatePackageProvisioningAsync", new global::System.Type[] { typeof(global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.PackageProvisioningInputDto), typeof(global::System.Threading.CancellationToken)}        );
-                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.PackageProvisioning.StartPackageProvisioningResultDto>>)func(Client, arguments);
             }
             /// <inheritdoc />
             global::System.Threading.Tasks.Task<global::Refit.IApiResponse> global::Evvitor.Service.Operations.Client.IOperationServiceApi.DeleteAvailableFeatureFlagAsync(string featureFlagId, global::System.Threading.CancellationToken cancellationToken)
@@ -980,11 +980,11 @@ namespace Refit.Implementation
                 return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.FinishProductInstanceProvisioningResult>>)func(Client, arguments);
             }
             /// <inheritdoc />
-            global::System.Threading.Tasks.Task<global::Refit.IApiResponse> global::Evvitor.Service.Operations.Client.IOperationServiceApi.StartProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto provisioning, global::System.Threading.CancellationToken cancellationToken)
+            global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.StartProductInstanceProvisioningResult>> global::Evvitor.Service.Operations.Client.IOperationServiceApi.StartProvisioningAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto provisioning, global::System.Threading.CancellationToken cancellationToken)
             {
                 var arguments = new object[] { provisioning, cancellationToken };
                 var func = requestBuilder.BuildRestResultFuncForMethod("StartProvisioningAsync", new global::System.Type[] { typeof(global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.ProductInstanceProvisioningDto), typeof(global::System.Threading.CancellationToken)}        );
-                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Provisionings.StartProductInstanceProvisioningResult>>)func(Client, arguments);
             }
             /// <inheritdoc />
             global::System.Threading.Tasks.Task<global::Refit.IApiResponse<global::Evvitor.Service.Operations.Models.DataTransfer.Migrations.EvvitorUserMigrationDto>> global::Evvitor.Service.Operations.Client.IOperationServiceApi.StartEvvitorUserMigrationAsync(global::Evvitor.Service.Operations.Models.DataTransfer.Migrations.EvvitorUserMigrationDto evvitorUserMigration, global::System.Threading.CancellationToken cancellationToken)

@@ -71,10 +71,10 @@ public class UserElementDto
 
         attribute = Attributes.FirstOrDefault(a => a.Key == "roleInactive");
         if (attribute?.Values.First().Value.ToString() == bool.TrueString)
-            return UserRole.Default;
+            return UserRole.Guest;
 
-        // Guest is returned when neither flag is present or true.
-        return UserRole.Guest;
+        // Default is returned when neither flag is present or true.
+        return UserRole.Default;
     }
 
     /// <summary>
