@@ -80,7 +80,7 @@ internal partial class OperationServiceClient : IOperationServiceClient
     /// <summary>
     /// Nullable state and paging values are handed on unchanged, as in GetProvisioningsAsync.
     /// </summary>
-    public async Task<ResultDto<EvvitorUserMigrationResultPage>> GetEvvitorUserMigrationsAsync(System.Nullable<MigrationState> state, int? pageIndex = null, int? pageSize = null, 
+    public async Task<ResultDto<EvvitorUserMigrationResultPage>> GetEvvitorUserMigrationsAsync(MigrationState? state, int? pageIndex = null, int? pageSize = null, 
         [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await GetEvvitorUserMigrationsAsync(state, pageIndex, pageSize, cancellationToken);
 
     public async Task<ResultDto<UserV2Dto>> GetUserAsync(string userId, [UseCaching] bool useCaching = true, CancellationToken cancellationToken = default) => await GetUserAsync(userId, cancellationToken);

@@ -16,18 +16,16 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<ProductInstanceProvisioningDto>> GetProvisioningStatusAsync(int provisioningId, string callbackToken, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<ProductInstanceProvisioningDto> result;
     // Nothing here catches exceptions, so cancellation or a failure thrown by the request reaches
     // the caller instead of becoming a failed result.
     IApiResponse<ProductInstanceProvisioningDto> apiResponse = await _operationServiceApi.GetProvisioningStatusAsync(provisioningId, callbackToken, cancellationToken);
-    result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+    return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
         ? new ResultDto<ProductInstanceProvisioningDto>
           {
             Content = apiResponse.Content,
             Success = true
           }
-        : ResultDto<ProductInstanceProvisioningDto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
-    return result;
+        : ResultDto<ProductInstanceProvisioningDto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
   }
 
   /// <summary>
@@ -36,16 +34,14 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<ProductInstanceProvisioningResultPage>> GetProvisioningsAsync(ProvisioningState? state, int? pageIndex, int? pageSize, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<ProductInstanceProvisioningResultPage> result;
     IApiResponse<ProductInstanceProvisioningResultPage> apiResponse = await _operationServiceApi.GetProvisioningsAsync(state, pageIndex, pageSize, cancellationToken);
-    result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+    return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
         ? new ResultDto<ProductInstanceProvisioningResultPage>
           {
             Content = apiResponse.Content,
             Success = true
           }
-        : ResultDto<ProductInstanceProvisioningResultPage>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
-    return result;
+        : ResultDto<ProductInstanceProvisioningResultPage>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
   }
 
   /// <summary>
@@ -53,17 +49,15 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<string>> GetPublicKeyAsync(CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<string> result;
     IApiResponse<string> apiResponse = await _operationServiceApi.GetPublicKeyAsync(cancellationToken);
-    result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+    return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
         ? new ResultDto<string>
           {
             Content = apiResponse.Content,
             StatusCode = apiResponse.StatusCode,
             Success = true
           }
-        : ResultDto<string>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
-    return result;
+        : ResultDto<string>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
   }
 
   /// <summary>
@@ -72,32 +66,28 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<EvvitorUserMigrationDto>> GetEvvitorUserMigrationAsync(int migrationId, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<EvvitorUserMigrationDto> result;
     IApiResponse<EvvitorUserMigrationDto> apiResponse = await _operationServiceApi.GetEvvitorUserMigrationAsync(migrationId, cancellationToken);
-    result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+    return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
         ? new ResultDto<EvvitorUserMigrationDto>
           {
             Content = apiResponse.Content,
             StatusCode = apiResponse.StatusCode,
             Success = true
           }
-        : ResultDto<EvvitorUserMigrationDto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
-    return result;
+        : ResultDto<EvvitorUserMigrationDto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
   }
 
   public async Task<ResultDto<EvvitorUserMigrationResultPage>> GetEvvitorUserMigrationsAsync(MigrationState? state, int? pageIndex, int? pageSize, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<EvvitorUserMigrationResultPage> result;
     IApiResponse<EvvitorUserMigrationResultPage> apiResponse = await _operationServiceApi.GetEvvitorUserMigrationsAsync(state, pageIndex, pageSize, cancellationToken);
-    result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+    return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
         ? new ResultDto<EvvitorUserMigrationResultPage>
           {
             Content = apiResponse.Content,
             StatusCode = apiResponse.StatusCode,
             Success = true
           }
-        : ResultDto<EvvitorUserMigrationResultPage>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
-    return result;
+        : ResultDto<EvvitorUserMigrationResultPage>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
   }
 
   /// <summary>
@@ -107,26 +97,24 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<UserV2Dto>> GetUserAsync(string userId, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<UserV2Dto> result;
     // IsNullOrWhiteSpace also catches values such as "   ", which would otherwise put an
     // empty-looking segment or value into the request.
     if (string.IsNullOrWhiteSpace(userId))
     {
-      result = ResultDto<UserV2Dto>.Failed("The user identifier was null or contains only whitespaces.");
+      return ResultDto<UserV2Dto>.Failed("The user identifier was null or contains only whitespaces.");
     }
     else
     {
       IApiResponse<UserV2Dto> apiResponse = await _operationServiceApi.GetUserAsync(userId, cancellationToken);
-      result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+      return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
           ? new ResultDto<UserV2Dto>
             {
               Content = apiResponse.Content,
               StatusCode = apiResponse.StatusCode,
               Success = true
             }
-          : ResultDto<UserV2Dto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
+          : ResultDto<UserV2Dto>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
     }
-    return result;
   }
 
   /// <summary>
@@ -135,26 +123,24 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByFeatureFlagIdAsync(string featureFlagId, bool includeDetails, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<IReadOnlyCollection<UserFeatureFlagDto>> result;
     if (string.IsNullOrWhiteSpace(featureFlagId))
     {
-      result = ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed("The feature flag identifier was null or contains only whitespaces.");
+      return ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed("The feature flag identifier was null or contains only whitespaces.");
     }
     else
     {
       IApiResponse<IReadOnlyCollection<UserFeatureFlagDto>> apiResponse = await _operationServiceApi.GetUserFeatureFlagsByFeatureFlagIdAsync(featureFlagId, includeDetails, cancellationToken);
       // An empty collection is non-null content, so it counts as success. Only a missing body or a
       // non-2xx status is a failure.
-      result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+      return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
           ? new ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>
             {
               Content = apiResponse.Content,
               StatusCode = apiResponse.StatusCode,
               Success = true
             }
-          : ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
+          : ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
     }
-    return result;
   }
 
   /// <summary>
@@ -162,23 +148,21 @@ internal partial class OperationServiceClient : IOperationServiceClient
   /// </summary>
   public async Task<ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>> GetUserFeatureFlagsByUserIdAsync(string userId, bool includeDetails, CancellationToken cancellationToken = default(CancellationToken))
   {
-    ResultDto<IReadOnlyCollection<UserFeatureFlagDto>> result;
     if (string.IsNullOrWhiteSpace(userId))
     {
-      result = ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed("The user identifier was null or contains only whitespaces.");
+      return ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed("The user identifier was null or contains only whitespaces.");
     }
     else
     {
       IApiResponse<IReadOnlyCollection<UserFeatureFlagDto>> apiResponse = await _operationServiceApi.GetUserFeatureFlagsByUserIdAsync(userId, includeDetails, cancellationToken);
-      result = (apiResponse.IsSuccessStatusCode && apiResponse.Content != null
+      return apiResponse.IsSuccessStatusCode && apiResponse.Content != null
           ? new ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>
             {
               Content = apiResponse.Content,
               StatusCode = apiResponse.StatusCode,
               Success = true
             }
-          : ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode));
+          : ResultDto<IReadOnlyCollection<UserFeatureFlagDto>>.Failed(GetMessage(apiResponse.Error), apiResponse.StatusCode);
     }
-    return result;
   }
 }
