@@ -53,14 +53,14 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         var elevatedClient = result.Content;
 
         // retrieve server product instances
-        var result1 = await elevatedClient.GetProductInstancesAsync(companyId, productId: productId);
-        if (!result1.Success || result1.Content == null)
+        var productInstancesResult = await elevatedClient.GetProductInstancesAsync(companyId, productId: productId);
+        if (!productInstancesResult.Success || productInstancesResult.Content == null)
         {
             _logger.LogError("Cannot retrieve search service product instances from elevated ops service client for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", companyId, clientInstanceId);
             return string.Empty;
         }
 
-        var productInstances = result1.Content;
+        var productInstances = productInstancesResult.Content;
         // An empty list is treated as a failure rather than falling through, since First() below
         // would throw on it.
         if (productInstances.Count == 0)
@@ -83,12 +83,12 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         // multiple server instance URLs found - check if they are the same, after all
         _logger.LogWarning("Elevated ops service client returned more than one search service product instance for company '{Company}', client instance identifier '{ClientInstanceIdentifier}' - comparing all available base URLs", companyId, clientInstanceId);
 
-        var urls1 = productInstances.Select(x => x.Url).Where(x => !string.IsNullOrEmpty(x)).DistinctBy(x => x.ToLower()).ToArray();
+        var distinctUrls = productInstances.Select(x => x.Url).Where(x => !string.IsNullOrEmpty(x)).DistinctBy(x => x.ToLower()).ToArray();
         // Zero remaining URLs also falls through to the lookup by client instance identifier, not
         // only two or more.
-        if (urls1.Length == 1)
+        if (distinctUrls.Length == 1)
         {
-            var url = urls1[0];
+            var url = distinctUrls[0];
             _logger.LogInformation("Elevated ops service client returned search service base URL '{BaseUrl}' based on comparing all available base URLs for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", url, companyId, clientInstanceId);
             
             return url;
@@ -97,8 +97,8 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         _logger.LogWarning("Elevated ops service client returned more than one search service product instance with distinct base URLs for company '{Company}', client instance identifier '{ClientInstanceIdentifier}' - trying to determine correct one based on client instance identifier", companyId, clientInstanceId);
 
         // query all server product instance servers by client instance identifier, if any
-        result1 = await elevatedClient.GetProductInstanceServersAsync(clientInstanceId, serverProductId: productId);
-        if (!result1.Success || result1.Content == null)
+        productInstancesResult = await elevatedClient.GetProductInstanceServersAsync(clientInstanceId, serverProductId: productId);
+        if (!productInstancesResult.Success || productInstancesResult.Content == null)
         {
             _logger.LogError("Cannot retrieve search service product instances based on client instance identifier from elevated ops service client for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", companyId, clientInstanceId);
             return string.Empty;
@@ -106,8 +106,8 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         
         // The server query is made by client instance identifier only, so results are narrowed to
         // the requested company here.
-        var productInstances2 = result1.Content.Where(x => x.CompanyId == companyId).ToArray();
-        if (productInstances2.Length == 0)
+        var companyProductInstances = productInstancesResult.Content.Where(x => x.CompanyId == companyId).ToArray();
+        if (companyProductInstances.Length == 0)
         {
             _logger.LogError("Elevated ops service client returned no search service product instances based on client instance identifier for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", companyId, clientInstanceId);
             return string.Empty;
@@ -117,12 +117,12 @@ internal class ConnectedServerProductInstanceUrlResolver : IConnectedServerProdu
         // one.
         _logger.LogError("Elevated ops service client returned more than one search service product instance based on client instance identifier for company '{Company}', client instance identifier '{ClientInstanceIdentifier}' - comparing all client instance identifier-based base URLs", companyId, clientInstanceId);
 
-        var urls2 = productInstances2.Select(x => x.Url).Where(x => !string.IsNullOrEmpty(x)).DistinctBy(x => x.ToLower()).ToArray();
+        var distinctCompanyUrls = companyProductInstances.Select(x => x.Url).Where(x => !string.IsNullOrEmpty(x)).DistinctBy(x => x.ToLower()).ToArray();
         // Same case-insensitive comparison as above; only a single distinct non-empty URL counts
         // as a decision.
-        if (urls2.Length == 1)
+        if (distinctCompanyUrls.Length == 1)
         {
-            var url = urls2[0];
+            var url = distinctCompanyUrls[0];
             _logger.LogInformation("Elevated ops service client returned distinct search service base URL '{BaseUrl}' based on client instance identifier for company '{Company}', client instance identifier '{ClientInstanceIdentifier}'", url, companyId, clientInstanceId);
             return url;
         }
